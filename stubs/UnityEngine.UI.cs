@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: text and scenes.
+// A stand-in for the Unity engine.
 namespace UnityEngine.UI
 {
     public class Text

@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: what the scripts call, frames and contacts.
+// A stand-in for the Unity engine.
 using System.Reflection;
 
 namespace UnityEngine;
@@ -86,7 +86,7 @@ public class GameObject
     public Transform transform = new();
     public Component[] components;
     public List<GameObject> children = new();
-    static HashSet<GameObject> started = new();
+    bool started;
 
     public GameObject(string tag, float x, float y, params Component[] components)
     {
@@ -105,8 +105,9 @@ public class GameObject
         (Time.deltaTime, Input.keys) = (deltaTime, keys);
         foreach (GameObject gameObject in scene.ToArray().Where(gameObject => gameObject.activeSelf && scene.Contains(gameObject)))
         {
-            if (started.Add(gameObject))
+            if (!gameObject.started)
             {
+                gameObject.started = true;
                 gameObject.SendMessage("Start");
             }
             gameObject.SendMessage("Update");

@@ -44,6 +44,7 @@ public class GameTests
         Play(-2.5f, 1, 5);
         Frames(5);
         Assert.Equal(1, Get<ScoreManager>().score);
+        Assert.Equal(6, GameObject.scene.Count);
         Frames(1, KeyCode.R);
         Assert.Equal(0, Get<ScoreManager>().score);
         Get<GameOver>().MainMenu();
