@@ -112,7 +112,7 @@ public class GameObject
             }
             gameObject.SendMessage("Update");
         }
-        var colliders = scene.SelectMany(gameObject => gameObject.components.OfType<Collider2D>());
+        var colliders = scene.SelectMany(gameObject => gameObject.components.OfType<Collider2D>()).ToArray();
         var touching = (from a in colliders from b in colliders where a != b
             && Math.Abs(a.transform.position.x - b.transform.position.x) * 2 < a.size.x + b.size.x
             && Math.Abs(a.transform.position.y - b.transform.position.y) * 2 < a.size.y + b.size.y select (a, b)).ToHashSet();
